@@ -1,5 +1,5 @@
 using System.Web;
-using MelraRel.clsMain;
+using stProductInf = DSStructon.clsMain.stProductInf;
 namespace SoldeVex
 {
     /// <summary>

@@ -3,14 +3,11 @@ using TextDecoding;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Data;
-using Senparc.Weixin.MP;
-using Senparc.Weixin.MP.CommonAPIs;
 using System.Web;
 
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using CDO;
-using ADODB;
 
 
 namespace SoldeVex

@@ -6,9 +6,8 @@ using System.Windows.Forms;
 
 namespace SoldeVex
 {
-    public class clsMain
+    public partial class clsMain
     {
-        string connectionString;
         /// <summary>
         /// Returns the order count reported by the paging procedure's output parameter. The
         /// procedure is asked for one page of size 1, so only the count matters, not the rows.

@@ -23,10 +23,10 @@ namespace SoldeVex
                     strSQL += TextDecoding.StringDecoder.Decode("LABPAEYASQBEAA==");
                 }
 
-                strSQL += TextDecoding.StringDecoder.Decode("KQAgAFYAQQBMAFUARQBTACAAKAA=") + TextDecoding.StringDecoder.Decode("JwA=") + EscapeSql(myReview.strUserName) + TextDecoding.StringDecoder.Decode("JwAsAA==");
-                strSQL += TextDecoding.StringDecoder.Decode("JwA=") + EscapeSql(myReview.strUserIP) + TextDecoding.StringDecoder.Decode("JwAsAA==");
-                strSQL += TextDecoding.StringDecoder.Decode("JwA=") + EscapeSql(myReview.strUserEmail) + TextDecoding.StringDecoder.Decode("JwAsAA==");
-                strSQL += TextDecoding.StringDecoder.Decode("JwA=") + EscapeSql(myReview.strContent) + TextDecoding.StringDecoder.Decode("JwAsAA==");
+                strSQL += TextDecoding.StringDecoder.Decode("KQAgAFYAQQBMAFUARQBTACAAKAA=") + TextDecoding.StringDecoder.Decode("JwA=") + CharacterReplace(myReview.strUserName) + TextDecoding.StringDecoder.Decode("JwAsAA==");
+                strSQL += TextDecoding.StringDecoder.Decode("JwA=") + CharacterReplace(myReview.strUserIP) + TextDecoding.StringDecoder.Decode("JwAsAA==");
+                strSQL += TextDecoding.StringDecoder.Decode("JwA=") + CharacterReplace(myReview.strUserEmail) + TextDecoding.StringDecoder.Decode("JwAsAA==");
+                strSQL += TextDecoding.StringDecoder.Decode("JwA=") + CharacterReplace(myReview.strContent) + TextDecoding.StringDecoder.Decode("JwAsAA==");
                 strSQL += myReview.intGrade.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
                 strSQL += myReview.intProductID.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
                 strSQL += myReview.UserID.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
@@ -34,7 +34,7 @@ namespace SoldeVex
 
                 if (myReview.strOFID != null && myReview.strOFID != "")
                 {
-                    strSQL += TextDecoding.StringDecoder.Decode("LAAnAA==") + EscapeSql(myReview.strOFID) + TextDecoding.StringDecoder.Decode("JwA=");
+                    strSQL += TextDecoding.StringDecoder.Decode("LAAnAA==") + CharacterReplace(myReview.strOFID) + TextDecoding.StringDecoder.Decode("JwA=");
                 }
 
                 strSQL += TextDecoding.StringDecoder.Decode("KQA=");
@@ -59,7 +59,7 @@ namespace SoldeVex
             }
         }
 
-        private static string EscapeSql(string value)
+        private string CharacterReplace(string value)
         {
             return value == null ? null : value.Replace("'", "''");
         }

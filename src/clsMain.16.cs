@@ -1,6 +1,6 @@
 namespace SoldeVex
 {
-    public class clsMain
+    public partial class clsMain
     {
         public string getstrFlutter(DSStructon.clsMain.stadInf[] myInf)
         {

@@ -3,7 +3,7 @@ namespace SoldeVex
 {
     public partial class clsMain
     {
-        public string getstrCouplet(MelraRel.clsMain.stadInf myInf)
+        public string getstrCouplet(DSStructon.clsMain.stadInf myInf)
         {
             string aStr = "";
             string Khgd = myInf.Par1;

@@ -1,5 +1,4 @@
 using System;
-using MelraRel;
 using TextDecoding;
 
 namespace SoldeVex
@@ -14,7 +13,7 @@ namespace SoldeVex
         /// with no escaping. Any exception anywhere in the method gives an empty string, never a
         /// partial snippet.
         /// </summary>
-        public string getOnlineKFCodes(MelraRel.clsMain.stInParamter myInput, MelraRel.clsMain.stKFConfig myInf)
+        public string getOnlineKFCodes(DSStructon.clsMain.stInParamter myInput, DSStructon.clsMain.stKFConfig myInf)
         {
             // Every branch assigns text, which the compiler's definite-assignment check requires
             // before the return.

@@ -6,12 +6,8 @@ using System.Security.Cryptography;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Security.Cryptography.X509Certificates;
-using Senparc.Weixin.MP;// 微信公众平台SDK
-using Senparc.Weixin.MP.AdvancedAPIs;// 微信公众平台SDK
-using Senparc.Weixin.MP.AdvancedAPIs.User;// 微信公众平台SDK
 using System.Windows.Forms;
 using DSStructon;// 商城库
-using ADODB;
 
 
 namespace SoldeVex

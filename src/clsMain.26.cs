@@ -120,17 +120,17 @@ namespace SoldeVex
                         case 3:
                             // Amount keys are put into the SQL without quotes, so they must parse
                             // as a number. Anything else makes the search return null.
-                            if (!IsSqlNumber(mySearch.SearchKey))
+                            if (!IsSqlDecimal(mySearch.SearchKey))
                             {
                                 return null;
                             }
                             // The original text is concatenated, not a parsed value, so a key like
-                            // 1e3 passes IsSqlNumber and reaches the database exactly as typed.
+                            // 1e3 passes IsSqlDecimal and reaches the database exactly as typed.
                             strWhere = strWhere + StringDecoder.AGOQrm3HNVOIh("IAAoAFUAcABNAG8AbgBlAHkAIAAgAD4AIAA=") + mySearch.SearchKey + StringDecoder.AGOQrm3HNVOIh("KQA=");
                             break;
                         //小于 Search by pay money less than
                         case 4:
-                            if (!IsSqlNumber(mySearch.SearchKey))
+                            if (!IsSqlDecimal(mySearch.SearchKey))
                             {
                                 return null;
                             }
@@ -138,7 +138,7 @@ namespace SoldeVex
                             break;
                         //等于 Search by pay money equal to
                         case 5:
-                            if (!IsSqlNumber(mySearch.SearchKey))
+                            if (!IsSqlDecimal(mySearch.SearchKey))
                             {
                                 return null;
                             }
@@ -315,7 +315,7 @@ namespace SoldeVex
         /// <summary>
         /// 是否为有效数字 Whether the value is a valid number
         /// </summary>
-        private static bool IsSqlNumber(string strValue)
+        private static bool IsSqlDecimal(string strValue)
         {
             double dblValue;
             // The invariant culture keeps the decimal separator fixed whatever the server locale

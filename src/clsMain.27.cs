@@ -120,37 +120,37 @@ namespace SoldeVex
                 {
                     strSql = StringDecoder.Decode("VQBQAEQAQQBUAEUAIABEAFMAXwBEAGUAcABvAHQASQBuAGYAIABTAEUAVAAgAEQAZQBwAG8AdABPAHIAZABlAHIAPQA=") + myInf.DepotOrder.ToString() + StringDecoder.Decode("IAA=");
                     strSql = strSql + StringDecoder.Decode("LABJAHMARABlAGYAYQB1AGwAdAA9AA==") + myInf.IsDefault.ToString();
-                    strSql = strSql + StringDecoder.Decode("IAAsAEQAZQBwAG8AdABOAGEAbQBlAD0AJwA=") + CharacterReplace2(myInf.DepotName) + StringDecoder.Decode("JwA=");
-                    strSql = strSql + StringDecoder.Decode("IAAsAEQAZQBwAG8AdABOAHUAbQBiAGUAcgA9ACcA") + CharacterReplace2(myInf.DepotNumber) + StringDecoder.Decode("JwA=");
-                    strSql = strSql + StringDecoder.Decode("IAAsAEwAaQBuAGsAQQBkAGQAcgBlAHMAcwA9ACcA") + this.CharacterReplace2(myInf.LinkAddress) + StringDecoder.Decode("JwA=");
+                    strSql = strSql + StringDecoder.Decode("IAAsAEQAZQBwAG8AdABOAGEAbQBlAD0AJwA=") + CharacterReplace(myInf.DepotName) + StringDecoder.Decode("JwA=");
+                    strSql = strSql + StringDecoder.Decode("IAAsAEQAZQBwAG8AdABOAHUAbQBiAGUAcgA9ACcA") + CharacterReplace(myInf.DepotNumber) + StringDecoder.Decode("JwA=");
+                    strSql = strSql + StringDecoder.Decode("IAAsAEwAaQBuAGsAQQBkAGQAcgBlAHMAcwA9ACcA") + this.CharacterReplace(myInf.LinkAddress) + StringDecoder.Decode("JwA=");
                     if (myInf.LinkFax != null && myInf.LinkFax != "")
                     {
-                        strSql = strSql + StringDecoder.Decode("IAAsAEwAaQBuAGsARgBhAHgAPQAnAA==") + CharacterReplace2(myInf.LinkFax) + StringDecoder.Decode("JwA=");
+                        strSql = strSql + StringDecoder.Decode("IAAsAEwAaQBuAGsARgBhAHgAPQAnAA==") + CharacterReplace(myInf.LinkFax) + StringDecoder.Decode("JwA=");
                     }
 
                     if (myInf.LinkMan != null && myInf.LinkMan != "")
                     {
-                        strSql = strSql + StringDecoder.Decode("IAAsAEwAaQBuAGsATQBhAG4APQAnAA==") + CharacterReplace2(myInf.LinkMan) + StringDecoder.Decode("JwA=");
+                        strSql = strSql + StringDecoder.Decode("IAAsAEwAaQBuAGsATQBhAG4APQAnAA==") + CharacterReplace(myInf.LinkMan) + StringDecoder.Decode("JwA=");
                     }
 
                     if (myInf.LinkTel != null && myInf.LinkTel != "")
                     {
-                        strSql = strSql + StringDecoder.Decode("IAAsAEwAaQBuAGsAVABlAGwAPQAnAA==") + CharacterReplace2(myInf.LinkTel) + StringDecoder.Decode("JwA=");
+                        strSql = strSql + StringDecoder.Decode("IAAsAEwAaQBuAGsAVABlAGwAPQAnAA==") + CharacterReplace(myInf.LinkTel) + StringDecoder.Decode("JwA=");
                     }
 
                     if (myInf.PostCode != null && myInf.PostCode != "")
                     {
-                        strSql = strSql + StringDecoder.Decode("IAAsAFAAbwBzAHQAQwBvAGQAZQA9ACcA") + CharacterReplace2(myInf.PostCode) + StringDecoder.Decode("JwA=");
+                        strSql = strSql + StringDecoder.Decode("IAAsAFAAbwBzAHQAQwBvAGQAZQA9ACcA") + CharacterReplace(myInf.PostCode) + StringDecoder.Decode("JwA=");
                     }
 
                     if (myInf.LocationState != null && myInf.LocationState != "")
                     {
-                        strSql = strSql + StringDecoder.Decode("IAAsAEwAbwBjAGEAdABpAG8AbgBTAHQAYQB0AGUAPQAnAA==") + CharacterReplace2(myInf.LocationState) + StringDecoder.Decode("JwA=");
+                        strSql = strSql + StringDecoder.Decode("IAAsAEwAbwBjAGEAdABpAG8AbgBTAHQAYQB0AGUAPQAnAA==") + CharacterReplace(myInf.LocationState) + StringDecoder.Decode("JwA=");
                     }
 
                     if (myInf.LocationCity != null && myInf.LocationCity != "")
                     {
-                        strSql = strSql + StringDecoder.Decode("IAAsAEwAbwBjAGEAdABpAG8AbgBDAGkAdAB5AD0AJwA=") + this.CharacterReplace2(myInf.LocationCity) + StringDecoder.Decode("JwA=");
+                        strSql = strSql + StringDecoder.Decode("IAAsAEwAbwBjAGEAdABpAG8AbgBDAGkAdAB5AD0AJwA=") + this.CharacterReplace(myInf.LocationCity) + StringDecoder.Decode("JwA=");
                     }
 
                     strSql = strSql + StringDecoder.Decode("IABXAEgARQBSAEUAIABEAGUAcABvAHQASQBEAD0A") + myInf.DepotID.ToString();

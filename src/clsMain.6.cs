@@ -3,11 +3,6 @@ using System.Data.SqlClient;
 using System.Security.Cryptography;
 using DSStructon;
 using System.Data.SqlTypes;
-using Senparc.Weixin.MP.AdvancedAPIs;
-using Senparc.Weixin.MP.AdvancedAPIs.Menu;
-using Senparc.Weixin.MP.AdvancedAPIs.ShakeAround;
-using Senparc.Weixin.MP.AdvancedAPIs.Poi;
-using Senparc.Weixin.MP;
 using stProductInf = DSStructon.clsMain.stProductInf;
 using stInParamter = DSStructon.clsMain.stInParamter;
 

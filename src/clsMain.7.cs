@@ -1,12 +1,9 @@
-using Interop.CDO;
 using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using System.Security.Permissions;
-using Interop.jmail;
 using System.Net.Mail;
-using Interop.ADODB;
 using DSStructon;
 
 

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using DSStructon;
 using System.Net.Mail;
 using System.Text;
-using Senparc.Weixin.MP;
 
 namespace SoldeVex
 {

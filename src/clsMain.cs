@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using SoldeVex.DB.Handler;
-using SoldeVex.DB;
 
 namespace SoldeVex
 {
@@ -34,6 +32,35 @@ namespace SoldeVex
         {
             get{return connectionString;}
             set { connectionString = value; }
+        }
+
+        /// <summary>
+        /// Opens the shared connection with connectionString, unless it is open already.
+        /// </summary>
+        private void EnsureOpen()
+        {
+            if (connection.State != System.Data.ConnectionState.Open)
+            {
+                connection.ConnectionString = connectionString;
+                connection.Open();
+            }
+        }
+
+        /// <summary>
+        /// Closes the shared connection; closing it again does nothing.
+        /// </summary>
+        private void CloseConnection()
+        {
+            connection.Close();
+        }
+
+        /// <summary>
+        /// Formats a date for SQL text: type 3 gives the date alone (yyyy-MM-dd), any other type
+        /// the date and the time (yyyy-MM-dd HH:mm:ss).
+        /// </summary>
+        public string FormatDateTime(DateTime dtValue, int intType)
+        {
+            return dtValue.ToString(intType == 3 ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
