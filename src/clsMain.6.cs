@@ -803,6 +803,49 @@ namespace SoldeVex
         }
         #endregion
         #endregion
+        #region 商品筛选类型与筛选条件
+        /// <summary>
+        /// The filters of getAllProductInf2, as the values of myInput.intType. The five that
+        /// getAllProductInf also runs keep its codes.
+        /// </summary>
+        public enum enumProductInfSortType
+        {
+            ProductInfSortType_AllInf = -1,
+            ProductInfSortType_ByAddTime_AND_ProductID_BysameProductID_AND_ByClassID = 11,
+            ProductInfSortType_ByAddTime_AND_ProductID_ByBrandID = 15,
+            ProductInfSortType_ByAddTime_AND_ProductID_ByClassID = 16,
+            ProductInfSortType_ByAddTime_AND_ProductID_ByProviderID = 20,
+            ProductInfSortType_ByAddTime_AND_ProductID_ByIsFirstPage_AND_ByBrandID_AND_ByClassID = 31,
+            ProductInfSortType_ByAddTime_AND_ProductID_ByIsCommend_AND_ByBrandID_AND_ByClassID = 32,
+            ProductInfSortType_ByAddTime_AND_ProductID_ByIsSpecial_AND_ByBrandID_AND_ByClassID = 33,
+            ProductInfSortType_ByAddTime_AND_ProductID_ByBrandID_AND_ByClassID = 34
+        }
+
+        /// <summary>
+        /// True when strSort is empty (no limit), or when strID is one of its comma-separated IDs.
+        /// </summary>
+        public bool CheckBrandSort(string strSort, string strID)
+        {
+            return string.IsNullOrEmpty(strSort) || Array.IndexOf(strSort.Split(','), strID) >= 0;
+        }
+
+        /// <summary>
+        /// True when intProductID is one of the comma-separated IDs in strProductIDs; an empty list
+        /// holds none.
+        /// </summary>
+        public bool IsSamenessByProductID(int intProductID, string strProductIDs)
+        {
+            return !string.IsNullOrEmpty(strProductIDs) && Array.IndexOf(strProductIDs.Split(','), intProductID.ToString()) >= 0;
+        }
+
+        /// <summary>
+        /// True when strClassIDs is empty (every class shows), or when it lists intClassID.
+        /// </summary>
+        public bool IsShowByClassID(int intClassID, string strClassIDs)
+        {
+            return CheckBrandSort(strClassIDs, intClassID.ToString());
+        }
+        #endregion
         #endregion
     }
 }

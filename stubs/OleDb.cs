@@ -214,14 +214,6 @@ namespace System.Data.OleDb
             }
         }
 
-        public object ExecuteScalar()
-        {
-            using (SqliteCommand command = Build())
-            {
-                return command.ExecuteScalar();
-            }
-        }
-
         public OleDbDataReader ExecuteReader()
         {
             return ExecuteReader(CommandBehavior.Default);
@@ -249,24 +241,14 @@ namespace System.Data.OleDb
             this.closeWith = closeWith;
         }
 
-        public bool HasRows
+        public int FieldCount
         {
-            get { return inner.HasRows; }
-        }
-
-        public bool IsClosed
-        {
-            get { return inner.IsClosed; }
+            get { return inner.FieldCount; }
         }
 
         public object this[string name]
         {
             get { return inner[name]; }
-        }
-
-        public object this[int ordinal]
-        {
-            get { return inner[ordinal]; }
         }
 
         public bool Read()
