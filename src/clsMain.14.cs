@@ -177,9 +177,11 @@ namespace SoldeVex
                 {
                     message.IsBodyHtml = true;
                 }
-                // No port is set on SmtpClient, so MailPort is not used on this path, unlike the
-                // JMail and CDO paths.
                 SmtpClient client = new SmtpClient();
+                if (myEmail.MailPort != null && myEmail.MailPort != "")
+                {
+                    client.Port = Convert.ToInt32(myEmail.MailPort);
+                }
                 client.Credentials = new NetworkCredential(myEmail.SMTPUser, myEmail.SMTPPass);
                 client.Host = myEmail.SMTPServer;
                 try
@@ -206,9 +208,9 @@ namespace SoldeVex
             try
             {
                 jmail.Message message = new jmail.MessageClass();
+                bool sent;
                 // With Silent set, JMail reports failure through its return value instead of
-                // raising an error. The result of Send is not checked, so this path returns 0
-                // unless something throws.
+                // raising an error.
                 message.Silent = true;
                 message.Logging = true;
                 // The charset comes from an application setting rather than from the struct. When
@@ -235,15 +237,15 @@ namespace SoldeVex
                 {
                     // When a port is given, it is appended to the server name before sending, for
                     // example server plus a separator plus 25.
-                    message.Send(myEmail.SMTPServer + StringDecoder.AGOQrm3HNVOIh("OgA=") + myEmail.MailPort, false);
+                    sent = message.Send(myEmail.SMTPServer + StringDecoder.AGOQrm3HNVOIh("OgA=") + myEmail.MailPort, false);
                 }
                 else
                 {
-                    message.Send(myEmail.SMTPServer, false);
+                    sent = message.Send(myEmail.SMTPServer, false);
                 }
                 // Close is skipped if Send throws, because the catch returns directly.
                 message.Close();
-                return 0;
+                return sent ? 0 : 1;
             }
             catch
             {
@@ -269,17 +271,15 @@ namespace SoldeVex
                 }
                 else
                 {
-                    // Without MailPort, the port is set to the fixed number 80 rather than left to
-                    // the component's default.
-                    config.Fields[StringDecoder.AGOQrm3HNVOIh("aAB0AHQAcAA6AC8ALwBzAGMAaABlAG0AYQBzAC4AbQBpAGMAcgBvAHMAbwBmAHQALgBjAG8AbQAvAGMAZABvAC8AYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAvAHMAbQB0AHAAcwBlAHIAdgBlAHIAcABvAHIAdAA=")].Value = 80;
+                    // Without MailPort, the port is set to SMTP's 25.
+                    config.Fields[StringDecoder.AGOQrm3HNVOIh("aAB0AHQAcAA6AC8ALwBzAGMAaABlAG0AYQBzAC4AbQBpAGMAcgBvAHMAbwBmAHQALgBjAG8AbQAvAGMAZABvAC8AYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAvAHMAbQB0AHAAcwBlAHIAdgBlAHIAcABvAHIAdAA=")].Value = 25;
                 }
                 config.Fields[StringDecoder.AGOQrm3HNVOIh("aAB0AHQAcAA6AC8ALwBzAGMAaABlAG0AYQBzAC4AbQBpAGMAcgBvAHMAbwBmAHQALgBjAG8AbQAvAGMAZABvAC8AYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAvAHMAbQB0AHAAYQBjAGMAbwB1AG4AdABuAGEAbQBlAA==")].Value = myEmail.SMTPUser;
                 config.Fields[StringDecoder.AGOQrm3HNVOIh("aAB0AHQAcAA6AC8ALwBzAGMAaABlAG0AYQBzAC4AbQBpAGMAcgBvAHMAbwBmAHQALgBjAG8AbQAvAGMAZABvAC8AYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAvAHMAZQBuAGQAdQBzAGUAcgByAGUAcABsAHkAZQBtAGEAaQBsAGEAZABkAHIAZQBzAHMA")].Value = myEmail.strFrom;
                 config.Fields[StringDecoder.AGOQrm3HNVOIh("aAB0AHQAcAA6AC8ALwBzAGMAaABlAG0AYQBzAC4AbQBpAGMAcgBvAHMAbwBmAHQALgBjAG8AbQAvAGMAZABvAC8AYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAvAHMAZQBuAGQAZQBtAGEAaQBsAGEAZABkAHIAZQBzAHMA")].Value = myEmail.strFrom;
                 config.Fields[StringDecoder.AGOQrm3HNVOIh("aAB0AHQAfXO9RQ6XVjEfVOQOzNAsYU6RUMUpGI1BvSPyTXBGxyUfQAMDnaBvWHQHSpMeCQ0TpZMfGBYWOTUxBZ9FQoMpMT7ZHoDtAVvZkYEeNBWIzZHsEN6DqwIjXARTgZC0KTCHTYQ9DTWGkGWxNV7XsIPkNIVVQQB9CGGO")].Value = CDO.CdoProtocolsAuthentication.cdoBasic;
-                // The sign-in user is set from strFrom, and the SMTPUser value written earlier to
-                // a different field is not reused here.
-                config.Fields[StringDecoder.AGOQrm3HNVOIh("aAB0AHQAcAA6AC8ALwBzAGMAaABlAG0AYQBzAC4AbQBpAGMAcgBvAHMAbwBmAHQALgBjAG8AbQAvAGMAZABvAC8AYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAvAHMAZQBuAGQAdQBzAGUAcgBuAGEAbQBlAA==")].Value = myEmail.strFrom;
+                // The sign-in user is SMTPUser, as on the other two paths.
+                config.Fields[StringDecoder.AGOQrm3HNVOIh("aAB0AHQAcAA6AC8ALwBzAGMAaABlAG0AYQBzAC4AbQBpAGMAcgBvAHMAbwBmAHQALgBjAG8AbQAvAGMAZABvAC8AYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAvAHMAZQBuAGQAdQBzAGUAcgBuAGEAbQBlAA==")].Value = myEmail.SMTPUser;
                 config.Fields[StringDecoder.AGOQrm3HNVOIh("aAB0AHQAcAA6AC8ALwBzAGMAaABlAG0AYQBzAC4AbQBpAGMAcgBvAHMAbwBmAHQALgBjAG8AbQAvAGMAZABvAC8AYwBvAG4AZgBpAGcAdQByAGEAdABpAG8AbgAvAHMAZQBuAGQAcABhAHMAcwB3AG8AcgBkAA==")].Value = myEmail.SMTPPass;
                 config.Fields.Update();
                 CDO.MessageClass message = new CDO.MessageClass();
