@@ -71,12 +71,12 @@ namespace SoldeVex
             {
                 return TextDecoding.StringDecoder.Decode("RQByAHIAbwByAA==");
             }
-            int endpos = srcString.IndexOf(end, start);
+            int endpos = srcString.IndexOf(end, start + begin.Length);
             if(endpos == -1)
             {
                 endpos = srcString.IndexOf(TextDecoding.StringDecoder.Decode("IgAgAC8APgA="), start);
             }
-            if(start > -1 && endpos > 1 && endpos > start)
+            if(start > -1 && endpos > -1 && endpos > start)
             {
                 return srcString.Substring(start+begin.Length , endpos-start-begin.Length);
             }

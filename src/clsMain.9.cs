@@ -346,7 +346,7 @@ namespace SoldeVex
             }
             if (builder == null)
             {
-                return source;
+                return "";
             }
             else
             {
