@@ -13,7 +13,7 @@ namespace System.Data.OleDb
         Integer = 3
     }
 
-    public sealed class OleDbConnection : IDisposable
+    public sealed class OleDbConnection
     {
         private SqliteConnection inner;
 
@@ -68,18 +68,13 @@ namespace System.Data.OleDb
             }
         }
 
-        public void Dispose()
-        {
-            Close();
-        }
-
         public OleDbTransaction BeginTransaction()
         {
             return new OleDbTransaction(Inner.BeginTransaction());
         }
     }
 
-    public sealed class OleDbTransaction : IDisposable
+    public sealed class OleDbTransaction
     {
         internal readonly SqliteTransaction Inner;
 
@@ -96,11 +91,6 @@ namespace System.Data.OleDb
         public void Rollback()
         {
             Inner.Rollback();
-        }
-
-        public void Dispose()
-        {
-            Inner.Dispose();
         }
     }
 
@@ -230,7 +220,7 @@ namespace System.Data.OleDb
         }
     }
 
-    public sealed class OleDbDataReader : IDisposable
+    public sealed class OleDbDataReader
     {
         private readonly SqliteDataReader inner;
         private readonly OleDbConnection closeWith;
@@ -298,11 +288,6 @@ namespace System.Data.OleDb
             {
                 closeWith.Close();
             }
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
     }
 }

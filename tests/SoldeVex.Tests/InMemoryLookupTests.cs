@@ -26,6 +26,39 @@ namespace SoldeVex.Tests
             Assert.Equal(0, main.getGuestBookConfig(all, new DS.stInParamter { intType = 0, strPar1 = "9" }).GuestBookType);
         }
 
+        private static DS.stFileDownInf[] Downloads()
+        {
+            return new[]
+            {
+                new DS.stFileDownInf { DownID = 1, FatherID = 0, DownLevel = "01" },
+                new DS.stFileDownInf { DownID = 2, FatherID = 1, DownLevel = "0101 " },
+                new DS.stFileDownInf { DownID = 3, FatherID = 1, DownLevel = "0102" }
+            };
+        }
+
+        [Fact]
+        public void FilterFileDownInfKeepsDownloadsByLevelFatherOrID()
+        {
+            Assert.Equal(new[] { 2, 3 }, main.FilterFileDownInf(new DS.stInParamter { intType = 0, strPar1 = "4" }, Downloads()).Select(d => d.DownID));
+            Assert.Equal(new[] { 2, 3 }, main.FilterFileDownInf(new DS.stInParamter { intType = 1, strPar1 = "1" }, Downloads()).Select(d => d.DownID));
+            Assert.Equal(new[] { 3 }, main.FilterFileDownInf(new DS.stInParamter { intType = 2, strPar2 = "3" }, Downloads()).Select(d => d.DownID));
+        }
+
+        [Fact]
+        public void FilterFileDownInfGivesNullForNoMatchUnknownTypeOrNoDownloads()
+        {
+            Assert.Null(main.FilterFileDownInf(new DS.stInParamter { intType = 1, strPar1 = "9" }, Downloads()));
+            Assert.Null(main.FilterFileDownInf(new DS.stInParamter { intType = 5, strPar1 = "1" }, Downloads()));
+            Assert.Null(main.FilterFileDownInf(new DS.stInParamter { intType = 0, strPar1 = "2" }, new DS.stFileDownInf[0]));
+        }
+
+        [Fact]
+        public void GetFileDownInfFindsTheDownloadByIDOrGivesAnEmptyRecord()
+        {
+            Assert.Equal("0102", main.getFileDownInf(Downloads(), new DS.stInParamter { strPar1 = "3" }).DownLevel);
+            Assert.Null(main.getFileDownInf(Downloads(), new DS.stInParamter { strPar1 = "7" }).DownLevel);
+        }
+
         [Fact]
         public void StateCodesEachHaveTheirOwnKeyAndUnknownCodesShareOne()
         {
