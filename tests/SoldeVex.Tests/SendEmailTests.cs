@@ -55,7 +55,7 @@ namespace SoldeVex.Tests
         }
 
         [Fact]
-        public void DotNetPathSendsToTheGivenPort()
+        public async Task DotNetPathSendsToTheGivenPort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -64,9 +64,9 @@ namespace SoldeVex.Tests
                 Task<string> session = ListenOnce(listener);
                 int port = ((IPEndPoint)listener.LocalEndpoint).Port;
                 Assert.Equal(0, main.SendEmail(Email(0, "127.0.0.1", port.ToString())));
-                Assert.True(session.Wait(10000));
-                Assert.Contains("RCPT TO:<buyer@example.com>", session.Result);
-                Assert.Contains("Subject: Order 42", session.Result);
+                string received = await session;
+                Assert.Contains("RCPT TO:<buyer@example.com>", received);
+                Assert.Contains("Subject: Order 42", received);
             }
             finally
             {
