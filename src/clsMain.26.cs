@@ -637,12 +637,7 @@ namespace SoldeVex
                     objReturnArray[counter].strKeywords = objReader.GetValue(objReader.GetOrdinal(StringDecoder.AGOQrm3HNVOIh("SwBlAHkAdwBvAHIAZABzAA=="))).ToString();
                     objReturnArray[counter].strDescription = objReader.GetValue(objReader.GetOrdinal(StringDecoder.AGOQrm3HNVOIh("RABlAHMAYwByAGkAcAB0AGkAbwBuAA=="))).ToString();
                    
-                    // strLinkUrl is filled only for intType 0. For every other order mode it keeps
-                    // its default value.
-                    if (myInput.intType == 0)
-                    {
-                        objReturnArray[counter].strLinkUrl = objReader.GetValue(objReader.GetOrdinal(StringDecoder.AGOQrm3HNVOIh("TABpAG4AawBVAHIAbAA="))).ToString();
-                    }
+                    objReturnArray[counter].strLinkUrl = objReader.GetValue(objReader.GetOrdinal(StringDecoder.AGOQrm3HNVOIh("TABpAG4AawBVAHIAbAA="))).ToString();
                     
                     counter = counter + 1;
                 }

@@ -102,9 +102,7 @@ namespace SoldeVex
 					}
 					else
 					{
-						// The device flag is not applied in this open-ended branch, in either
-						// pass, so the count and the copy still agree.
-						if (myProductInf[num].AddTime <= DateTime.Now)
+						if (myProductInf[num].AddTime <= DateTime.Now && flag)
 						{
 							num3++;
 							if ((myInput.intNum1 >= 0) && (num3 >= myInput.intNum1))
@@ -148,7 +146,7 @@ namespace SoldeVex
 								num2++;
 							}
 						}
-						else if (myProductInf[num].AddTime <= DateTime.Now)
+						else if (myProductInf[num].AddTime <= DateTime.Now && flag)
 						{
 							array[num2] = default(DSStructon.clsMain.stProductInf);
 							array[num2] = myProductInf[num];

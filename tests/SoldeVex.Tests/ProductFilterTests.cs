@@ -81,8 +81,8 @@ namespace SoldeVex.Tests
             Assert.Equal(new[] { 2 }, Ids(main.getAllProductInf(products, Input(2, terminal: 2))));
             Assert.Equal(new[] { 3 }, Ids(main.getAllProductInf(products, Input(5, terminal: 3))));
             Assert.Equal(new[] { 1, 2, 3 }, Ids(main.getAllProductInf(products, Input(1, terminal: 4))));
-            // Open-ended products skip the device flag on the plain on-sale list.
-            Assert.Equal(new[] { 1, 3 }, Ids(main.getAllProductInf(products, Input(0, terminal: 1))));
+            Assert.Equal(new[] { 1 }, Ids(main.getAllProductInf(products, Input(0, terminal: 1))));
+            Assert.Equal(new[] { 3 }, Ids(main.getAllProductInf(products, Input(0, terminal: 3))));
         }
 
         [Fact]
