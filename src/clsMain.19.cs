@@ -53,7 +53,10 @@ namespace SoldeVex
             {
                 objConnection.ConnectionString = connectionString;
                 objConnection.Open();
-                
+                myCmd.CommandText = "DELETE FROM Count_Visitor WHERE VisitDate < ?";
+                myCmd.Connection = objConnection;
+                myCmd.Parameters.AddWithValue("?", myDate);
+                myCmd.ExecuteNonQuery();
                 return 0;
             }
             catch

@@ -52,6 +52,26 @@ namespace SoldeVex.Tests
         }
 
         [Fact]
+        public void DeleteCountVisitorRemovesTheDaysBeforeTheDate()
+        {
+            Assert.Equal(1, main.DeleteCount_Visitor(new DateTime(2026, 3, 2)));
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + file))
+            {
+                connection.Open();
+                new SqliteCommand("CREATE TABLE Count_Visitor (VisitDate DATETIME)", connection).ExecuteNonQuery();
+                foreach (int day in new[] { 1, 2, 3 })
+                {
+                    SqliteCommand insert = new SqliteCommand("INSERT INTO Count_Visitor VALUES (?)", connection);
+                    insert.Parameters.Add(new SqliteParameter { Value = new DateTime(2026, 3, day) });
+                    insert.ExecuteNonQuery();
+                }
+                Assert.Equal(0, main.DeleteCount_Visitor(new DateTime(2026, 3, 2)));
+                Assert.Equal(2L, new SqliteCommand("SELECT COUNT(*) FROM Count_Visitor", connection).ExecuteScalar());
+                Assert.Equal(0L, new SqliteCommand("SELECT COUNT(*) FROM Count_Visitor WHERE VisitDate < '2026-03-02'", connection).ExecuteScalar());
+            }
+        }
+
+        [Fact]
         public void LookupsGiveTheirEmptyValueWhenTheDatabaseCannotBeRead()
         {
             main.Connection = "Provider=Microsoft.Jet.OLEDB.4.0";
