@@ -15,6 +15,10 @@ namespace SoldeVex
         {
             string fliename = System.Web.Configuration.WebConfigurationManager.AppSettings[TextDecoding.StringDecoder.Decode( "RABhAHQAUwBpAHoAZQBUAHkAcABlAA==" )];
             int num =  0;
+            if (fliename != null && fliename != "")
+            {
+                num = Convert.ToInt32(fliename);
+            }
             return num;
         }
 

@@ -60,6 +60,12 @@ namespace SoldeVex.Tests
         }
 
         [Fact]
+        public void GetDataSizeTypeReadsItsSettingAsANumber()
+        {
+            Assert.Equal(2, main.getDataSizeType());
+        }
+
+        [Fact]
         public void StateCodesEachHaveTheirOwnKeyAndUnknownCodesShareOne()
         {
             string[] orderKeys = Enumerable.Range(-1, 6).Select(main.ConvertOrderFormState).ToArray();
