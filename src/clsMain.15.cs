@@ -21,9 +21,9 @@ namespace SoldeVex
                 //插入主表信息
                 string StrSQLaCommand = TextDecoding.StringDecoder.Decode("SQBOAFMARQBSAFQAIABJAE4AVABPACAARABTAF8AVgBvAHQAZQBUAG8AcABpAGMAIAAoAFQAbwBwAGkAYwBJAEQALABQAHUAYgBUAGkAbQBlACwAVgBvAHQAZQBUAGkAdABsAGUALABTAGUAbABlAGMAdABUAHkAcABlACwASQBzAE8AcABlAG4ALABJAHMAUwBoAG8AdwA=");
                 StrSQLaCommand += TextDecoding.StringDecoder.Decode("KQAgAFYAQQBMAFUARQBTACAAKAA=");
-                StrSQLaCommand += TextDecoding.StringDecoder.Decode("JwA=") + myInf.TopicID + TextDecoding.StringDecoder.Decode("JwAsAA==");
+                StrSQLaCommand += TextDecoding.StringDecoder.Decode("JwA=") + CharacterReplace(myInf.TopicID) + TextDecoding.StringDecoder.Decode("JwAsAA==");
                 StrSQLaCommand += TextDecoding.StringDecoder.Decode("IwA=") + FormatDateTime(myInf.PubTime, 1) + TextDecoding.StringDecoder.Decode("IwA=");
-                StrSQLaCommand += TextDecoding.StringDecoder.Decode("LAAnAA==") + myInf.VoteTitle + TextDecoding.StringDecoder.Decode("JwAsAA==");
+                StrSQLaCommand += TextDecoding.StringDecoder.Decode("LAAnAA==") + CharacterReplace(myInf.VoteTitle) + TextDecoding.StringDecoder.Decode("JwAsAA==");
                 StrSQLaCommand += myInf.SelectType.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
                 StrSQLaCommand += myInf.IsOpen.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
                 StrSQLaCommand += myInf.IsShow.ToString() + TextDecoding.StringDecoder.Decode("KQA=");
@@ -34,9 +34,10 @@ namespace SoldeVex
                 if (myInf.VoteItem != null)
                 {
                     //插入投票子表信息
+                    aCommand.Parameters.AddWithValue("?", myInf.TopicID);
                     for (int i = 0; i < myInf.VoteItem.Length; i++)
                     {
-                        StrSQLaCommand = TextDecoding.StringDecoder.Decode("SQBOAFMARQBSAFQAIABJAE4AVABPACAARABTAF8AVgBvAHQAZQBJAHQAZQBtACAAIAAoAEkAdABlAG0AQwBvAG4AdABlAG4AdAAsACAASQB0AGUAbQBPAHIAZABlAHIALABUAG8AcABpAGMASQBEACwAIABWAG8AdABlAFMAdQBtACkAIABWAEEATABVAEUAUwAgACgAJwA=") + myInf.VoteItem[i].ItemContent + TextDecoding.StringDecoder.Decode("JwAsAA==") + myInf.VoteItem[i].ItemOrder.ToString() + TextDecoding.StringDecoder.Decode("LAA=") + myInf.TopicID + TextDecoding.StringDecoder.Decode("LAAwACkA");
+                        StrSQLaCommand = TextDecoding.StringDecoder.Decode("SQBOAFMARQBSAFQAIABJAE4AVABPACAARABTAF8AVgBvAHQAZQBJAHQAZQBtACAAIAAoAEkAdABlAG0AQwBvAG4AdABlAG4AdAAsACAASQB0AGUAbQBPAHIAZABlAHIALABUAG8AcABpAGMASQBEACwAIABWAG8AdABlAFMAdQBtACkAIABWAEEATABVAEUAUwAgACgAJwA=") + CharacterReplace(myInf.VoteItem[i].ItemContent) + TextDecoding.StringDecoder.Decode("JwAsAA==") + myInf.VoteItem[i].ItemOrder.ToString() + TextDecoding.StringDecoder.Decode("LAA=") + "?" + TextDecoding.StringDecoder.Decode("LAAwACkA");
                         aCommand.CommandText = StrSQLaCommand;
                         aCommand.Connection = aConnection;
                         aCommand.ExecuteNonQuery();
@@ -149,7 +150,7 @@ namespace SoldeVex
                     case 0:
                         StrSQL = TextDecoding.StringDecoder.Decode("VQBQAEQAQQBUAEUAIABEAFMAXwBWAG8AdABlAFQAbwBwAGkAYwAgAFMARQBUACAAIAA=") + TextDecoding.StringDecoder.Decode("IABJAHMATwBwAGUAbgA9AA==") + myInf.IsOpen.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
                         StrSQL += TextDecoding.StringDecoder.Decode("IABJAHMAUwBoAG8AdwA9AA==") + myInf.IsShow.ToString();
-                        StrSQL += TextDecoding.StringDecoder.Decode("IABXAEgARQBSAEUAIABUAG8AcABpAGMASQBEAD0AJwA=") + myInf.TopicID + TextDecoding.StringDecoder.Decode("JwA=");
+                        StrSQL += TextDecoding.StringDecoder.Decode("IABXAEgARQBSAEUAIABUAG8AcABpAGMASQBEAD0AJwA=") + CharacterReplace(myInf.TopicID) + TextDecoding.StringDecoder.Decode("JwA=");
                         aCommand.CommandText = StrSQL;
                         aCommand.Connection = aConnection;
                         aCommand.ExecuteNonQuery();
@@ -160,8 +161,8 @@ namespace SoldeVex
                         StrSQL += TextDecoding.StringDecoder.Decode("IABTAGUAbABlAGMAdABUAHkAcABlAD0A") + myInf.SelectType.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
                         StrSQL += TextDecoding.StringDecoder.Decode("IABJAHMATwBwAGUAbgA9AA==") + myInf.IsOpen.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
                         StrSQL += TextDecoding.StringDecoder.Decode("IABJAHMAUwBoAG8AdwA9AA==") + myInf.IsShow.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
-                        StrSQL += TextDecoding.StringDecoder.Decode("IABWAG8AdABlAFQAaQB0AGwAZQA9ACcA") + myInf.VoteTitle + TextDecoding.StringDecoder.Decode("JwA=");
-                        StrSQL += TextDecoding.StringDecoder.Decode("IABXAEgARQBSAEUAIABUAG8AcABpAGMASQBEAD0AJwA=") + myInf.TopicID + TextDecoding.StringDecoder.Decode("JwA=");
+                        StrSQL += TextDecoding.StringDecoder.Decode("IABWAG8AdABlAFQAaQB0AGwAZQA9ACcA") + CharacterReplace(myInf.VoteTitle) + TextDecoding.StringDecoder.Decode("JwA=");
+                        StrSQL += TextDecoding.StringDecoder.Decode("IABXAEgARQBSAEUAIABUAG8AcABpAGMASQBEAD0AJwA=") + CharacterReplace(myInf.TopicID) + TextDecoding.StringDecoder.Decode("JwA=");
                         aCommand.CommandText = StrSQL;
                         aCommand.Connection = aConnection;
                         aCommand.ExecuteNonQuery();
@@ -173,11 +174,12 @@ namespace SoldeVex
                             {
                                 if (myInf.VoteItem[i].ItemID == 0)
                                 {
-                                    StrSQL = TextDecoding.StringDecoder.Decode("SQBOAFMARQBSAFQAIABJAE4AVABPACAARABTAF8AVgBvAHQAZQBJAHQAZQBtACAAIAAoAEkAdABlAG0AQwBvAG4AdABlAG4AdAAsACAASQB0AGUAbQBPAHIAZABlAHIALABUAG8AcABpAGMASQBEACwAIABWAG8AdABlAFMAdQBtACkAIABWAEEATABVAEUAUwAgACgAJwA=") + myInf.VoteItem[i].ItemContent + TextDecoding.StringDecoder.Decode("JwAsAA==") + myInf.VoteItem[i].ItemOrder.ToString() + TextDecoding.StringDecoder.Decode("LAA=") + myInf.TopicID + TextDecoding.StringDecoder.Decode("LAAwACkA");
+                                    StrSQL = TextDecoding.StringDecoder.Decode("SQBOAFMARQBSAFQAIABJAE4AVABPACAARABTAF8AVgBvAHQAZQBJAHQAZQBtACAAIAAoAEkAdABlAG0AQwBvAG4AdABlAG4AdAAsACAASQB0AGUAbQBPAHIAZABlAHIALABUAG8AcABpAGMASQBEACwAIABWAG8AdABlAFMAdQBtACkAIABWAEEATABVAEUAUwAgACgAJwA=") + CharacterReplace(myInf.VoteItem[i].ItemContent) + TextDecoding.StringDecoder.Decode("JwAsAA==") + myInf.VoteItem[i].ItemOrder.ToString() + TextDecoding.StringDecoder.Decode("LAA=") + "?" + TextDecoding.StringDecoder.Decode("LAAwACkA");
+                                    aCommand.Parameters.AddWithValue("?", myInf.TopicID);
                                 }
                                 else
                                 {
-                                    StrSQL = TextDecoding.StringDecoder.Decode("VQBQAEQAQQBUAEUAIABEAFMAXwBWAG8AdABlAEkAdABlAG0AIABTAEUAVAAgAEkAdABlAG0AQwBvAG4AdABlAG4AdAA9ACcA") + myInf.VoteItem[i].ItemContent + TextDecoding.StringDecoder.Decode("JwAsACAA");
+                                    StrSQL = TextDecoding.StringDecoder.Decode("VQBQAEQAQQBUAEUAIABEAFMAXwBWAG8AdABlAEkAdABlAG0AIABTAEUAVAAgAEkAdABlAG0AQwBvAG4AdABlAG4AdAA9ACcA") + CharacterReplace(myInf.VoteItem[i].ItemContent) + TextDecoding.StringDecoder.Decode("JwAsACAA");
                                     StrSQL += TextDecoding.StringDecoder.Decode("IABJAHQAZQBtAE8AcgBkAGUAcgA9AA==") + myInf.VoteItem[i].ItemOrder.ToString();
                                     StrSQL += TextDecoding.StringDecoder.Decode("IABXAEgARQBSAEUAIABJAHQAZQBtAEkARAA9AA==") + myInf.VoteItem[i].ItemID.ToString();
                                 }
@@ -185,6 +187,7 @@ namespace SoldeVex
                                 aCommand.CommandText = StrSQL;
                                 aCommand.Connection = aConnection;
                                 aCommand.ExecuteNonQuery();
+                                aCommand.Parameters.Clear();
                             }
                         }
                         break;
@@ -223,14 +226,14 @@ namespace SoldeVex
             try
             {
                 //删除投票子表记录
-                string StrSQL = TextDecoding.StringDecoder.Decode("RABFAEwARQBUAEUAIABGAFIATwBNACAARABTAF8AVgBvAHQAZQBJAHQAZQBtACAAVwBIAEUAUgBFACAAVABvAHAAaQBjAEkARAAgAD0AIAAnAA==") + strID.ToString() + TextDecoding.StringDecoder.Decode("JwA=");
+                string StrSQL = TextDecoding.StringDecoder.Decode("RABFAEwARQBUAEUAIABGAFIATwBNACAARABTAF8AVgBvAHQAZQBJAHQAZQBtACAAVwBIAEUAUgBFACAAVABvAHAAaQBjAEkARAAgAD0AIAAnAA==") + CharacterReplace(strID.ToString()) + TextDecoding.StringDecoder.Decode("JwA=");
                 aCommand.CommandText = StrSQL;
                 aCommand.Connection = aConnection;
                 aCommand.ExecuteNonQuery();
 
                 //删除投票记录
                 StrSQL = TextDecoding.StringDecoder.Decode("RABFAEwARQBUAEUAIABGAFIATwBNACAARABTAF8AVgBvAHQAZQBUAG8AcABpAGMAIABXAEgARQBSAEUAIABUAG8AcABpAGMASQBEACAAPQAgACAAJwA=")
-                            + strID.ToString() + TextDecoding.StringDecoder.Decode("JwA=");
+                            + CharacterReplace(strID.ToString()) + TextDecoding.StringDecoder.Decode("JwA=");
                 aCommand.CommandText = StrSQL;
                 aCommand.Connection = aConnection;
                 aCommand.ExecuteNonQuery();

@@ -95,8 +95,8 @@ namespace SoldeVex
                             strSQL = strSQL + StringDecoder.Str2Unicode("LABWAG8AdQBjAGgAZQByAFQAaQB0AGwAZQA=");
                         }
                         strSQL = strSQL + StringDecoder.Str2Unicode("KQAgAFYAQQBMAFUARQBTACAAKAA=");
-                        strSQL = strSQL + StringDecoder.Str2Unicode("JwA=") + myInf[i].VoucherNum + StringDecoder.Str2Unicode("JwAsAA==");
-                        strSQL = strSQL + StringDecoder.Str2Unicode("JwA=") + myInf[i].VoucherPass + StringDecoder.Str2Unicode("JwAsAA==");
+                        strSQL = strSQL + StringDecoder.Str2Unicode("JwA=") + CharacterReplace(myInf[i].VoucherNum) + StringDecoder.Str2Unicode("JwAsAA==");
+                        strSQL = strSQL + StringDecoder.Str2Unicode("JwA=") + CharacterReplace(myInf[i].VoucherPass) + StringDecoder.Str2Unicode("JwAsAA==");
                         strSQL = strSQL + StringDecoder.Str2Unicode("IwA=") + FormatDateTime(myInf[i].StartTime, 1) + StringDecoder.Str2Unicode("IwAsAA==");
                         strSQL = strSQL + StringDecoder.Str2Unicode("IwA=") + FormatDateTime(myInf[i].EndTime, 1) + StringDecoder.Str2Unicode("IwAsAA==");
                         strSQL = strSQL + myInf[i].intUseTime.ToString() + StringDecoder.Str2Unicode("LAA=");
@@ -105,8 +105,8 @@ namespace SoldeVex
                         strSQL = strSQL + myInf[i].OFTimes.ToString() + StringDecoder.Str2Unicode("LAA=");
                         strSQL = strSQL + myInf[i].flOFLimit.ToString() + StringDecoder.Str2Unicode("LAA=");
                         strSQL = strSQL + myInf[i].flVoucherMoney.ToString() + StringDecoder.Str2Unicode("LAA=");
-                        strSQL = strSQL + StringDecoder.Str2Unicode("JwA=") + myInf[i].VoucherType + StringDecoder.Str2Unicode("JwAsAA==");
-                        strSQL = strSQL + StringDecoder.Str2Unicode("JwA=") + myInf[i].Remark.ToString() + StringDecoder.Str2Unicode("JwAsAA==");
+                        strSQL = strSQL + StringDecoder.Str2Unicode("JwA=") + CharacterReplace(myInf[i].VoucherType) + StringDecoder.Str2Unicode("JwAsAA==");
+                        strSQL = strSQL + StringDecoder.Str2Unicode("JwA=") + CharacterReplace(myInf[i].Remark.ToString()) + StringDecoder.Str2Unicode("JwAsAA==");
                         strSQL = strSQL + myInf[i].ProductArea.ToString() + StringDecoder.Str2Unicode("LAA=");
                         strSQL = strSQL + myInf[i].ShareType.ToString() + StringDecoder.Str2Unicode("LAA=");
                         strSQL = strSQL + myInf[i].UseType.ToString() + StringDecoder.Str2Unicode("LAA=");
@@ -114,11 +114,11 @@ namespace SoldeVex
                         strSQL = strSQL + myInf[i].IsRecommender.ToString();
                         if (myInf[i].AreaID != null && myInf[i].AreaID != "")
                         {
-                            strSQL = strSQL + StringDecoder.Str2Unicode("LAAnAA==") + myInf[i].AreaID.ToString() + StringDecoder.Str2Unicode("JwA=");
+                            strSQL = strSQL + StringDecoder.Str2Unicode("LAAnAA==") + CharacterReplace(myInf[i].AreaID.ToString()) + StringDecoder.Str2Unicode("JwA=");
                         }
                         if (myInf[i].VoucherTitle != null && myInf[i].VoucherTitle != "")
                         {
-                            strSQL = strSQL + StringDecoder.Str2Unicode("LAAnAA==") + myInf[i].VoucherTitle.ToString() + StringDecoder.Str2Unicode("JwA=");
+                            strSQL = strSQL + StringDecoder.Str2Unicode("LAAnAA==") + CharacterReplace(myInf[i].VoucherTitle.ToString()) + StringDecoder.Str2Unicode("JwA=");
                         }
                         strSQL = strSQL + StringDecoder.Str2Unicode("KQA=");
                         myCmd.CommandText = strSQL;

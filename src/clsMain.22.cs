@@ -428,7 +428,8 @@ namespace SoldeVex
                         {
                             if (myInput.strPar3 != StringDecoder.Cal_String_Variable("MAA="))
                             {
-                                strSql = strSql + StringDecoder.Cal_String_Variable("IABXAEgARQBSAEUAIAAoAA==") + strClassAllID + StringDecoder.Cal_String_Variable("KQAgAEEATgBEACAAQgByAGEAbgBkAEkARAA9AA==") + myInput.strPar3;
+                                strSql = strSql + StringDecoder.Cal_String_Variable("IABXAEgARQBSAEUAIAAoAA==") + strClassAllID + StringDecoder.Cal_String_Variable("KQAgAEEATgBEACAAQgByAGEAbgBkAEkARAA9AA==") + "?";
+                                cmd.Parameters.AddWithValue("?", Convert.ToInt32(myInput.strPar3));
                             }
                             else
                             {
@@ -437,13 +438,23 @@ namespace SoldeVex
                         }
                         else if (myInput.strPar3 != StringDecoder.Cal_String_Variable("MAA="))
                         {
-                            strSql = strSql + StringDecoder.Cal_String_Variable("IABXAEgARQBSAEUAIABCAHIAYQBuAGQASQBEAD0A") + myInput.strPar3;
+                            strSql = strSql + StringDecoder.Cal_String_Variable("IABXAEgARQBSAEUAIABCAHIAYQBuAGQASQBEAD0A") + "?";
+                            cmd.Parameters.AddWithValue("?", Convert.ToInt32(myInput.strPar3));
                         }
                         break;
                     case 2:
-                        strSql = StringDecoder.Cal_String_Variable("VQBQAEQAQQBUAEUAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEkAbgBmACAAUwBFAFQAIABDAGwAYQBzAHMASQBEAD0A") + myInput.strPar1 + StringDecoder.Cal_String_Variable("IABXAEgARQBSAEUAIABQAHIAbwBkAHUAYwB0AEkARAAgAGkAbgAgACgA") + myInput.strPar3 + StringDecoder.Cal_String_Variable("KQA=");
+                        if (!IsIDList(myInput.strPar3))
+                        {
+                            return 1;
+                        }
+                        strSql = StringDecoder.Cal_String_Variable("VQBQAEQAQQBUAEUAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEkAbgBmACAAUwBFAFQAIABDAGwAYQBzAHMASQBEAD0A") + "?" + StringDecoder.Cal_String_Variable("IABXAEgARQBSAEUAIABQAHIAbwBkAHUAYwB0AEkARAAgAGkAbgAgACgA") + myInput.strPar3 + StringDecoder.Cal_String_Variable("KQA=");
+                        cmd.Parameters.AddWithValue("?", Convert.ToInt32(myInput.strPar1));
                         break;
                     case 3:
+                        if (!IsIDList(myInput.strPar3))
+                        {
+                            return 1;
+                        }
                         strSql = StringDecoder.Cal_String_Variable("VQBQAEQAQQBUAEUAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEkAbgBmACAAUwBFAFQAIAA=") + myInput.strPar1 + StringDecoder.Cal_String_Variable("IABXAEgARQBSAEUAIABQAHIAbwBkAHUAYwB0AEkARAAgAGkAbgAgACgA") + myInput.strPar3 + StringDecoder.Cal_String_Variable("KQA=");
                         break;
                     default:

@@ -38,9 +38,8 @@ namespace SoldeVex
                 if (mySearch.strStartDate != StringDecoder.AGOQrm3HNVOIh(""))
                 {
                     DateTime dtStart;
-                    // Parsing only checks the text: the raw strStartDate string goes into the SQL,
-                    // not dtStart, so the database has to accept the same date format that
-                    // DateTime.TryParse accepted here.
+                    // The text is parsed in the server's culture, and the parsed date goes into the
+                    // SQL in FormatDateTime's fixed form, which the database reads the same way.
                     if (!DateTime.TryParse(mySearch.strStartDate, out dtStart))
                     {
                         // A date that does not parse makes the whole search return null, not an
@@ -61,14 +60,13 @@ namespace SoldeVex
                         strWhere = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAA=");
                     }
 
-                    strWhere = strWhere + StringDecoder.AGOQrm3HNVOIh("IABVAHAAVABpAG0AZQA+ACMA") + mySearch.strStartDate + StringDecoder.AGOQrm3HNVOIh("IwA=");
+                    strWhere = strWhere + StringDecoder.AGOQrm3HNVOIh("IABVAHAAVABpAG0AZQA+ACMA") + FormatDateTime(dtStart, 1) + StringDecoder.AGOQrm3HNVOIh("IwA=");
                 }
 
                 if (mySearch.strEndDate != StringDecoder.AGOQrm3HNVOIh(""))
                 {
                     DateTime dtEnd;
-                    // Same rule as the start date: TryParse only validates, and the original text
-                    // is what gets concatenated.
+                    // Same rule as the start date: the parsed date is what gets concatenated.
                     if (!DateTime.TryParse(mySearch.strEndDate, out dtEnd))
                     {
                         return null;
@@ -83,7 +81,7 @@ namespace SoldeVex
                         strWhere = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAA=");
                     }
 
-                    strWhere = strWhere + StringDecoder.AGOQrm3HNVOIh("IABVAHAAVABpAG0AZQA8ACMA") + mySearch.strEndDate + StringDecoder.AGOQrm3HNVOIh("IwA=");
+                    strWhere = strWhere + StringDecoder.AGOQrm3HNVOIh("IABVAHAAVABpAG0AZQA8ACMA") + FormatDateTime(dtEnd, 1) + StringDecoder.AGOQrm3HNVOIh("IwA=");
                 }
 
                 //账户 Account

@@ -248,11 +248,15 @@ namespace SoldeVex
 				break;
 
 			case 6:	//相关商品
-				sqlScript = StringDecoder.AGOQrm3HNVOIh("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuACAALAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQASQBuAGYAIABXAGgAZQByAGUAIAAoACAARABTAF8AUAByAG8AZAB1AGMAdABDAG8AcgByAGUAbABhAHQAaQBvAG4ALgBPAG4AZQBJAEQAIAA9ACAARABTAF8AUAByAG8AZAB1AGMAdABJAG4AZgAuAFAAcgBvAGQAdQBjAHQASQBEACAAQQBOAEQAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEMAbwByAHIAZQBsAGEAdABpAG8AbgAuAFQAdwBvAEkARAAgAD0AIAA=") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("IAAgAEEATgBEACAARABTAF8AUAByAG8AZAB1AGMAdABDAG8AcgByAGUAbABhAHQAaQBvAG4ALgBDAG8AcgByAGUAbABhAHQAaQBvAG4AVAB5AHAAZQA9ADEAKQAgAE8AUgAgACgAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEMAbwByAHIAZQBsAGEAdABpAG8AbgAuAFQAdwBvAEkARAAgAD0AIABEAFMAXwBQAHIAbwBkAHUAYwB0AEkAbgBmAC4AUAByAG8AZAB1AGMAdABJAEQAIABBAE4ARAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuAC4ATwBuAGUASQBEACAAPQAgAA==") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("IAAgACkA");
+				sqlScript = StringDecoder.AGOQrm3HNVOIh("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuACAALAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQASQBuAGYAIABXAGgAZQByAGUAIAAoACAARABTAF8AUAByAG8AZAB1AGMAdABDAG8AcgByAGUAbABhAHQAaQBvAG4ALgBPAG4AZQBJAEQAIAA9ACAARABTAF8AUAByAG8AZAB1AGMAdABJAG4AZgAuAFAAcgBvAGQAdQBjAHQASQBEACAAQQBOAEQAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEMAbwByAHIAZQBsAGEAdABpAG8AbgAuAFQAdwBvAEkARAAgAD0AIAA=") + "?" + StringDecoder.AGOQrm3HNVOIh("IAAgAEEATgBEACAARABTAF8AUAByAG8AZAB1AGMAdABDAG8AcgByAGUAbABhAHQAaQBvAG4ALgBDAG8AcgByAGUAbABhAHQAaQBvAG4AVAB5AHAAZQA9ADEAKQAgAE8AUgAgACgAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEMAbwByAHIAZQBsAGEAdABpAG8AbgAuAFQAdwBvAEkARAAgAD0AIABEAFMAXwBQAHIAbwBkAHUAYwB0AEkAbgBmAC4AUAByAG8AZAB1AGMAdABJAEQAIABBAE4ARAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuAC4ATwBuAGUASQBEACAAPQAgAA==") + "?" + StringDecoder.AGOQrm3HNVOIh("IAAgACkA");
+				sqlCommand1.Parameters.AddWithValue("?", myInput.strPar2);
+				sqlCommand1.Parameters.AddWithValue("?", myInput.strPar2);
 				break;
 
 			case 7:	//带条件的相关商品
-				sqlScript = StringDecoder.AGOQrm3HNVOIh("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuACAALAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQASQBuAGYAIAA=") + sqlOrder + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgACgAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEMAbwByAHIAZQBsAGEAdABpAG8AbgAuAE8AbgBlAEkARAAgAD0AIABEAFMAXwBQAHIAbwBkAHUAYwB0AEkAbgBmAC4AUAByAG8AZAB1AGMAdABJAEQAIABBAE4ARAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuAC4AVAB3AG8ASQBEACAAPQAgAA==") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("IAAgAEEATgBEACAARABTAF8AUAByAG8AZAB1AGMAdABDAG8AcgByAGUAbABhAHQAaQBvAG4ALgBDAG8AcgByAGUAbABhAHQAaQBvAG4AVAB5AHAAZQA9ADEAKQAgAE8AUgAgACgAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEMAbwByAHIAZQBsAGEAdABpAG8AbgAuAFQAdwBvAEkARAAgAD0AIABEAFMAXwBQAHIAbwBkAHUAYwB0AEkAbgBmAC4AUAByAG8AZAB1AGMAdABJAEQAIABBAE4ARAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuAC4ATwBuAGUASQBEACAAPQAgAA==") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("IAAgACkA");
+				sqlScript = StringDecoder.AGOQrm3HNVOIh("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuACAALAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQASQBuAGYAIAA=") + sqlOrder + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgACgAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEMAbwByAHIAZQBsAGEAdABpAG8AbgAuAE8AbgBlAEkARAAgAD0AIABEAFMAXwBQAHIAbwBkAHUAYwB0AEkAbgBmAC4AUAByAG8AZAB1AGMAdABJAEQAIABBAE4ARAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuAC4AVAB3AG8ASQBEACAAPQAgAA==") + "?" + StringDecoder.AGOQrm3HNVOIh("IAAgAEEATgBEACAARABTAF8AUAByAG8AZAB1AGMAdABDAG8AcgByAGUAbABhAHQAaQBvAG4ALgBDAG8AcgByAGUAbABhAHQAaQBvAG4AVAB5AHAAZQA9ADEAKQAgAE8AUgAgACgAIABEAFMAXwBQAHIAbwBkAHUAYwB0AEMAbwByAHIAZQBsAGEAdABpAG8AbgAuAFQAdwBvAEkARAAgAD0AIABEAFMAXwBQAHIAbwBkAHUAYwB0AEkAbgBmAC4AUAByAG8AZAB1AGMAdABJAEQAIABBAE4ARAAgAEQAUwBfAFAAcgBvAGQAdQBjAHQAQwBvAHIAcgBlAGwAYQB0AGkAbwBuAC4ATwBuAGUASQBEACAAPQAgAA==") + "?" + StringDecoder.AGOQrm3HNVOIh("IAAgACkA");
+				sqlCommand1.Parameters.AddWithValue("?", myInput.strPar2);
+				sqlCommand1.Parameters.AddWithValue("?", myInput.strPar2);
 				break;
 
 			case 8:
@@ -298,29 +302,32 @@ namespace SoldeVex
 			case 15:	//按品牌读取
 				if (sqlOrder != "")
 				{
-					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAA=") + sqlOrder + TerminalTypeStr + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAEIAcgBhAG4AZABJAEQAPQA=") + myInput.strPar2;
+					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAA=") + sqlOrder + TerminalTypeStr + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAEIAcgBhAG4AZABJAEQAPQA=") + "?";
 				}
 				else
 				{
-					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAAgAEIAcgBhAG4AZABJAEQAPQA=") + myInput.strPar2 + TerminalTypeStr;
+					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAAgAEIAcgBhAG4AZABJAEQAPQA=") + "?" + TerminalTypeStr;
 				}
+				sqlCommand1.Parameters.AddWithValue("?", myInput.strPar2);
 				sqlScript = rowNumberHead + sqlAddOn + selectFrom + sqlOrder + pageFilter;
 				break;
 
 			case 16:	//按类别读取
 				if (sqlOrder != "")
 				{
-					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAA=") + sqlOrder + TerminalTypeStr + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgACAAQwBsAGEAcwBzAEkARAA9AA==") + myInput.strPar1;
+					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAA=") + sqlOrder + TerminalTypeStr + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgACAAQwBsAGEAcwBzAEkARAA9AA==") + "?";
 				}
 				else
 				{
-					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAAgAEMAbABhAHMAcwBJAEQAPQA=") + myInput.strPar1 + TerminalTypeStr;
+					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAAgAEMAbABhAHMAcwBJAEQAPQA=") + "?" + TerminalTypeStr;
 				}
+				sqlCommand1.Parameters.AddWithValue("?", myInput.strPar1);
 				sqlScript = rowNumberHead + sqlAddOn + selectFrom + sqlOrder + pageFilter;
 				break;
 
 			case 17:	//按供应商读取
-				sqlScript = selectHead + sqlAddOn + StringDecoder.AGOQrm3HNVOIh("KQAgAGYAcgBvAG0AIABbAEQAUwBfAFAAcgBvAGQAdQBjAHQASQBuAGYAXQAgAHcAaQB0AGgAKABuAG8AbABvAGMAawApACAAVwBoAGUAcgBlACAAUAByAG8AdgBpAGQAZQByAEkARAAgAD0AIAA=") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("IAApACAAZABhAHQAYQAgAHcAaABlAHIAZQAgAHIAbwB3AGkAZAAgAD4AIAA=") + ((myInput.PageIndex - 1) * myInput.PageSize).ToString() + pageEndFilter;
+				sqlScript = selectHead + sqlAddOn + StringDecoder.AGOQrm3HNVOIh("KQAgAGYAcgBvAG0AIABbAEQAUwBfAFAAcgBvAGQAdQBjAHQASQBuAGYAXQAgAHcAaQB0AGgAKABuAG8AbABvAGMAawApACAAVwBoAGUAcgBlACAAUAByAG8AdgBpAGQAZQByAEkARAAgAD0AIAA=") + "?" + StringDecoder.AGOQrm3HNVOIh("IAApACAAZABhAHQAYQAgAHcAaABlAHIAZQAgAHIAbwB3AGkAZAAgAD4AIAA=") + ((myInput.PageIndex - 1) * myInput.PageSize).ToString() + pageEndFilter;
+				sqlCommand1.Parameters.AddWithValue("?", myInput.strPar2);
 				break;
 
 			case 20:
@@ -328,23 +335,30 @@ namespace SoldeVex
 				break;
 
 			case 21:
-				sqlScript = StringDecoder.AGOQrm3HNVOIh("UwBFAEwARQBDAFQAIAAgACoAIABGAFIATwBNACAARABTAF8AUAByAG8AZAB1AGMAdABJAG4AZgAgAA==") + sqlAddOn2 + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAEIAcgBhAG4AZABJAEQAPQA=") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("IABvAHIAZABlAHIAIABiAHkAIABBAGQAZABUAGkAbQBlACAAZABlAHMAYwA=");
+				sqlScript = StringDecoder.AGOQrm3HNVOIh("UwBFAEwARQBDAFQAIAAgACoAIABGAFIATwBNACAARABTAF8AUAByAG8AZAB1AGMAdABJAG4AZgAgAA==") + sqlAddOn2 + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAEIAcgBhAG4AZABJAEQAPQA=") + "?" + StringDecoder.AGOQrm3HNVOIh("IABvAHIAZABlAHIAIABiAHkAIABBAGQAZABUAGkAbQBlACAAZABlAHMAYwA=");
+				sqlCommand1.Parameters.AddWithValue("?", myInput.strPar2);
 				break;
 
 			case 22:
 				if (sqlOrder != "")
 				{
-					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAA=") + sqlOrder + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAFMAZQByAGkAZQBzAEkAbgBmACAAbABpAGsAZQAgACcAJQA=") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("JQAnAA==");
+					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAA=") + sqlOrder + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAFMAZQByAGkAZQBzAEkAbgBmACAAbABpAGsAZQAgACcAJQA=") + CharacterReplace(myInput.strPar2) + StringDecoder.AGOQrm3HNVOIh("JQAnAA==");
 				}
 				else
 				{
-					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAAgAFMAZQByAGkAZQBzAEkAbgBmACAAbABpAGsAZQAgACcAJQA=") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("JQAnAA==");
+					sqlOrder = StringDecoder.AGOQrm3HNVOIh("IABXAGgAZQByAGUAIAAgAFMAZQByAGkAZQBzAEkAbgBmACAAbABpAGsAZQAgACcAJQA=") + CharacterReplace(myInput.strPar2) + StringDecoder.AGOQrm3HNVOIh("JQAnAA==");
 				}
 				sqlScript = selectHead + sqlAddOn + selectFrom + sqlOrder + pageFilter;
 				break;
 
 			case 23:
-				sqlScript = StringDecoder.AGOQrm3HNVOIh("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAEQAUwBfAFAAcgBvAGQAdQBjAHQASQBuAGYAIAA=") + sqlAddOn2 + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAEEAZABkAFQAaQBtAGUAPAA9ACMA") + FormatDateTime(DateTime.Now, 1) + StringDecoder.AGOQrm3HNVOIh("IwAgAEEATgBEACAARQBuAGQAVABpAG0AZQA+ACMA") + FormatDateTime(DateTime.Now, 1) + StringDecoder.AGOQrm3HNVOIh("IwAgAEEATgBEACAAQQBkAGQAVABpAG0AZQA+AD0AIwA=") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("IwAgAEEATgBEACAAQQBkAGQAVABpAG0AZQA8AD0AIwA=") + myInput.strPar3 + StringDecoder.AGOQrm3HNVOIh("IwAgAG8AcgBkAGUAcgAgAGIAeQAgAEEAZABkAFQAaQBtAGUA");
+				DateTime dtStart;
+				DateTime dtEnd;
+				if (!DateTime.TryParse(myInput.strPar2, out dtStart) || !DateTime.TryParse(myInput.strPar3, out dtEnd))
+				{
+					return null;
+				}
+				sqlScript = StringDecoder.AGOQrm3HNVOIh("UwBFAEwARQBDAFQAIAAqACAARgBSAE8ATQAgAEQAUwBfAFAAcgBvAGQAdQBjAHQASQBuAGYAIAA=") + sqlAddOn2 + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAEEAZABkAFQAaQBtAGUAPAA9ACMA") + FormatDateTime(DateTime.Now, 1) + StringDecoder.AGOQrm3HNVOIh("IwAgAEEATgBEACAARQBuAGQAVABpAG0AZQA+ACMA") + FormatDateTime(DateTime.Now, 1) + StringDecoder.AGOQrm3HNVOIh("IwAgAEEATgBEACAAQQBkAGQAVABpAG0AZQA+AD0AIwA=") + FormatDateTime(dtStart, 1) + StringDecoder.AGOQrm3HNVOIh("IwAgAEEATgBEACAAQQBkAGQAVABpAG0AZQA8AD0AIwA=") + FormatDateTime(dtEnd, 1) + StringDecoder.AGOQrm3HNVOIh("IwAgAG8AcgBkAGUAcgAgAGIAeQAgAEEAZABkAFQAaQBtAGUA");
 				break;
 
 			case 24:
@@ -356,6 +370,10 @@ namespace SoldeVex
 				break;
 
 			case 26:	//按商品ID列表读取
+				if (!IsIDList(myInput.strPar2))
+				{
+					return null;
+				}
 				sqlOrder = StringDecoder.AGOQrm3HNVOIh("UAByAG8AZAB1AGMAdABJAEQAIABpAG4AIAAoAA==") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("KQA=");
 				sqlScript = viewPageHead + sqlOrder + StringDecoder.AGOQrm3HNVOIh("JwAsACcA") + sqlSortField + viewPageTail;
 				break;
@@ -365,7 +383,9 @@ namespace SoldeVex
 				break;
 
 			case 29:
-				sqlScript = viewPageHead + sqlOrder + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAFMAZQByAGkAZQBzAEkAbgBmACAAbABpAGsAZQAgACcAJQA=") + myInput.strPar2 + StringDecoder.AGOQrm3HNVOIh("JQAnACcALAAnAA==") + sqlSortField + viewPageTail;
+				// The keyword's literal lies inside the procedure's quoted where argument, so its
+				// quotes are doubled once for each.
+				sqlScript = viewPageHead + sqlOrder + StringDecoder.AGOQrm3HNVOIh("IABBAE4ARAAgAFMAZQByAGkAZQBzAEkAbgBmACAAbABpAGsAZQAgACcAJQA=") + CharacterReplace(CharacterReplace(myInput.strPar2)) + StringDecoder.AGOQrm3HNVOIh("JQAnACcALAAnAA==") + sqlSortField + viewPageTail;
 				break;
 			    
 			default:

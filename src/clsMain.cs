@@ -63,6 +63,16 @@ namespace SoldeVex
             return dtValue.ToString(intType == 3 ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// True when strIDList is whole numbers separated by commas, so that it can stand in SQL
+        /// text as it is.
+        /// </summary>
+        private static bool IsIDList(string strIDList)
+        {
+            int intID;
+            return strIDList != null && Array.TrueForAll(strIDList.Split(','), strID => int.TryParse(strID, out intID));
+        }
+
 
         /// <summary>
         /// Returns false as soon as any one character of strCheck appears in the decoded list; an
