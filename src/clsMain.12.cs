@@ -39,7 +39,7 @@ namespace SoldeVex
             }
             finally
             {
-                Conn.Close();
+                CloseConnection();
                 myCmd = null;
                 Conn = null;
             }

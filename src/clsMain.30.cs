@@ -79,7 +79,7 @@ namespace SoldeVex {
                 myLocal = 0;
             }
             finally {
-                my.Close();
+                CloseConnection();
                 cmd = null;
                 my = null;
             }
@@ -227,11 +227,11 @@ namespace SoldeVex {
                 return null;
             }
             finally {
-                // Disposing the command does not close the connection, so CloseConnection is still
-                // required.
+                // Disposing the command does not close the connection, so it is still closed
+                // here.
                 cmd.Dispose();
                 cmd = null;
-                CloseConnection();
+                my.Close();
             }
         }
     }
