@@ -16,8 +16,8 @@ namespace SoldeVex
         #region å–å¾—ç³»ç»Ÿé…ç½®ä¿¡æ¯
         /// <summary>
         /// Builds one configuration record from the first row the query returns. Every path returns
-        /// a record: the filled one on success, a default one when there is no row, and whatever
-        /// was filled so far if any step throws.
+        /// a record: the filled one on success, and a default one when there is no row or any step
+        /// throws.
         /// </summary>
         public DSStructon.clsMain.stConfigInf getConfigInf()
         {
@@ -97,15 +97,15 @@ namespace SoldeVex
                     }
 
                     //ç½‘ç«™æè¿°
-                    RstTemp.strDescription = oledrTemp.GetString(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("RABlAHMAYwByAGkAcAB0AGkAbwBuAA==")));
+                    RstTemp.strDescription = oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("RABlAHMAYwByAGkAcAB0AGkAbwBuAA=="))).ToString();
                     //ç½‘ç«™å…³é”®å­—
-                    RstTemp.strKeywords = oledrTemp.GetString(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("SwBlAHkAdwBvAHIAZABzAA==")));
+                    RstTemp.strKeywords = oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("SwBlAHkAdwBvAHIAZABzAA=="))).ToString();
                     //ç½‘ç«™ç½‘å€
-                    RstTemp.strWebURL = oledrTemp.GetString(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("VwBlAGIAVQBSAEwA")));
+                    RstTemp.strWebURL = oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("VwBlAGIAVQBSAEwA"))).ToString();
                     //ç½‘ç«™å¤‡æ¡ˆå·
-                    RstTemp.strICP = oledrTemp.GetString(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("SQBDAFAA")));
+                    RstTemp.strICP = oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("SQBDAFAA"))).ToString();
                     //ç½‘ç«™æ³¨å†Œç¨ç‡
-                    RstTemp.strRegTreaty = oledrTemp.GetString(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("UgBlAGcAVAByAGUAYQB0AHkA")));
+                    RstTemp.strRegTreaty = oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("UgBlAGcAVAByAGUAYQB0AHkA"))).ToString();
 
                     //ç½‘ç«™è‹±æ–‡åç§°
                     RstTemp.strWebName = oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("VwBlAGIATgBhAG0AZQA="))).ToString();
@@ -114,9 +114,9 @@ namespace SoldeVex
                     //ç¨ç‡
                     RstTemp.flCess = Convert.ToSingle(oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("QwBlAHMAcwA="))));
                     //æ‰‹æœºNo
-                    RstTemp.strHandset = oledrTemp.GetString(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("SABhAG4AZABzAGUAdAA=")));
+                    RstTemp.strHandset = oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("SABhAG4AZABzAGUAdAA="))).ToString();
                     //è”ç³»äºº
-                    RstTemp.strLinkMan = oledrTemp.GetString(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("TABpAG4AawBNAGEAbgA=")));
+                    RstTemp.strLinkMan = oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("TABpAG4AawBNAGEAbgA="))).ToString();
                     //ç§¯åˆ†æ¨¡å¼
                     RstTemp.intPointType = oledrTemp.GetInt32(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("UABvAGkAbgB0AFQAeQBwAGUA")));
                     //ä»£é‡‘åˆ¸æ¨¡å¼
@@ -813,7 +813,7 @@ namespace SoldeVex
                     }
 
                     //ç•™è¨€æ¿åå°æ“ä½œæ—¥å¿—
-                    if (Convert.ToInt32(oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("SQBzAEEAZABtAGkAbgBMAG8AZwA=")))) == 1)
+                    if (oledrTemp.IsDBNull(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("SQBzAEEAZABtAGkAbgBMAG8AZwA="))) == false && Convert.ToInt32(oledrTemp.GetValue(oledrTemp.GetOrdinal(TextDecoding.StringDecoder.Decode("SQBzAEEAZABtAGkAbgBMAG8AZwA=")))) == 1)
                     {
                         RstTemp.IsAdminLog = true;
                     }
@@ -886,9 +886,9 @@ namespace SoldeVex
             }
             catch
             {
-                // Every exception is swallowed. The caller cannot tell a failed load from a
-                // successful one, and fields after the failing column keep their defaults.
-                return RstTemp;
+                // A failed load gives the same default record as a missing row, never a half-filled
+                // one.
+                return new DSStructon.clsMain.stConfigInf();
             }
             finally
             {
