@@ -74,7 +74,7 @@ namespace SoldeVex
             int endpos = srcString.IndexOf(end, start + begin.Length);
             if(endpos == -1)
             {
-                endpos = srcString.IndexOf(TextDecoding.StringDecoder.Decode("IgAgAC8APgA="), start);
+                endpos = srcString.IndexOf(TextDecoding.StringDecoder.Decode("IgAgAC8APgA="), start + begin.Length);
             }
             if(start > -1 && endpos > -1 && endpos > start)
             {

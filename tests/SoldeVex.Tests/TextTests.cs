@@ -20,6 +20,8 @@ namespace SoldeVex.Tests
             string error = main.getStringRegionValue("abc", "x", "c");
             Assert.Equal(error, main.getStringRegionValue("abc", "a", "y"));
             Assert.NotEqual("", error);
+            // The fallback end marker (its hidden text as stored) inside the begin marker is no end.
+            Assert.Equal(error, main.getStringRegionValue("aIgAgAC8APgA=b", "aIgAgAC8APgA=", "c"));
         }
 
         [Fact]
