@@ -157,7 +157,7 @@ namespace SoldeVex
                         break;
                     case 1:
                         StrSQL = TextDecoding.StringDecoder.Decode("VQBQAEQAQQBUAEUAIABEAFMAXwBWAG8AdABlAFQAbwBwAGkAYwAgAFMARQBUACAAUAB1AGIAVABpAG0AZQA9ACMA")
-                                    + myInf.PubTime.ToString() + TextDecoding.StringDecoder.Decode("IwAsACAA");
+                                    + FormatDateTime(myInf.PubTime, 1) + TextDecoding.StringDecoder.Decode("IwAsACAA");
                         StrSQL += TextDecoding.StringDecoder.Decode("IABTAGUAbABlAGMAdABUAHkAcABlAD0A") + myInf.SelectType.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
                         StrSQL += TextDecoding.StringDecoder.Decode("IABJAHMATwBwAGUAbgA9AA==") + myInf.IsOpen.ToString() + TextDecoding.StringDecoder.Decode("LAA=");
                         StrSQL += TextDecoding.StringDecoder.Decode("IABJAHMAUwBoAG8AdwA9AA==") + myInf.IsShow.ToString() + TextDecoding.StringDecoder.Decode("LAA=");

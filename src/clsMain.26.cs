@@ -514,8 +514,7 @@ namespace SoldeVex
                     objReturnArray.TitleColor = objReader.GetValue(objReader.GetOrdinal(StringDecoder.AGOQrm3HNVOIh("VABpAHQAbABlAEMAbwBsAG8AcgA="))).ToString();
                    
                     // IsBold is the only column checked for DBNull. A null in the other integer
-                    // columns makes Convert.ToInt32 throw, and the struct is then returned half
-                    // filled.
+                    // columns makes Convert.ToInt32 throw, and the default struct is returned.
                     if (objReader.IsDBNull(objReader.GetOrdinal(StringDecoder.AGOQrm3HNVOIh("SQBzAEIAbwBsAGQA"))))
                     {
                         objReturnArray.IsBold = 0;
@@ -536,9 +535,8 @@ namespace SoldeVex
             }
             catch
             {
-                // On error the struct is returned with whatever fields were set before the
-                // failure.
-                return objReturnArray;
+                // On error the default struct is returned, not the fields set before the failure.
+                return new DSStructon.clsMain.stBrandInf();
             }
             finally
             {
